@@ -1,0 +1,15 @@
+using System;
+using System.IO;
+using System.Reflection;
+
+namespace FastReport.Builder
+{
+    static class Global
+    {
+        /// <summary>
+        /// The directory holding the executable, taken from its code-base URI and turned into a
+        /// local path.
+        /// </summary>
+        public static readonly string WorkingDirectory = new Uri(Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase)).LocalPath;
+    }
+}
