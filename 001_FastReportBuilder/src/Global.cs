@@ -10,6 +10,6 @@ namespace FastReport.Builder
         /// The directory holding the executable, taken from its code-base URI and turned into a
         /// local path.
         /// </summary>
-        public static readonly string WorkingDirectory = new Uri(Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase)).LocalPath;
+        public static readonly string WorkingDirectory = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().CodeBase).LocalPath);
     }
 }
