@@ -47,9 +47,10 @@ namespace Tests
             info.EnvironmentVariables["MONO_IOMAP"] = "all";
             using (var process = Process.Start(info))
             {
-                var output = process.StandardOutput.ReadToEnd();
-                process.WaitForExit();
-                return output;
+                var output = process.StandardOutput.ReadToEndAsync();
+                if (!process.WaitForExit(60000))
+                    process.Kill();
+                return output.Result;
             }
         }
 
