@@ -31,7 +31,8 @@ namespace FastReport.Scheduler {
 				// matches.
 				if (e.ColumnIndex == 0 && e.RowIndex != -1) {
 					var setEnable = bool.Parse(c_TasksGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString());
-					var task = TaskUtils.GetTask(c_TasksGrid.Rows[e.RowIndex].Cells[1].Value.ToString());
+					// Mono raises this while Rows.Add is still filling the row, before the name is set.
+					var task = TaskUtils.GetTask(c_TasksGrid.Rows[e.RowIndex].Cells[1].Value?.ToString());
 					if (task == null) return;
 					var currentEnable = false;
 					foreach (var trigger in task.Definition.Triggers) {

@@ -118,7 +118,7 @@ namespace FastReport.Scheduler
 
                 // CodeBase is a URI. LocalPath turns it into a file-system path, so the builder is
                 // looked up next to this assembly.
-                var curPath = new Uri(Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase)).LocalPath;
+                var curPath = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().CodeBase).LocalPath);
                 var builder = Path.Combine(curPath, Global.BuilderExecutableName);
                 // Empty entries are dropped, so "a.cfg;;b.cfg;" gives two actions, not four.
                 var config = c_ConfigTextBox.Text.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries);

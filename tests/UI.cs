@@ -1,0 +1,59 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+    /// <summary>
+    /// Reaches a form's designer fields and handlers, and answers the dialogs it opens.
+    /// </summary>
+    public static class UI
+    {
+        private const BindingFlags Flags = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
+        public static T Field<T>(object owner, string name) => (T)owner.GetType().GetField(name, Flags).GetValue(owner);
+
+        public static object Call(object owner, string method, params object[] args) =>
+            owner.GetType().GetMethods(Flags).First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(owner, args);
+
+        /// <summary>
+        /// Runs the action; every modal window it opens is answered by the button that gives
+        /// answer (or closed). Returns the windows' captions.
+        /// </summary>
+        public static List<string> Answering(DialogResult answer, Action action)
+        {
+            var captions = new List<string>();
+            var timer = new Timer { Interval = 300 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    captions.Add(form.Text);
+                    var button = form.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == answer);
+                    if (button != null)
+                        button.PerformClick();
+                    else
+                    {
+                        form.DialogResult = answer;
+                        form.Close();
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            return captions;
+        }
+    }
+}
