@@ -9,7 +9,7 @@ namespace FastReport.Configurator
         /// <summary>
         /// CodeBase is a URI, so it is turned into a local path to get the folder of this assembly.
         /// </summary>
-        public static readonly string WorkingDirectory = new Uri(Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase)).LocalPath;
+        public static readonly string WorkingDirectory = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().CodeBase).LocalPath);
         
         public static readonly string BuilderExecutableName = "Builder.exe";
         public static readonly string BuilderFullPath = Path.Combine(WorkingDirectory, BuilderExecutableName);

@@ -7,9 +7,9 @@ using System.Windows.Forms;
 
 namespace FastReport.Configurator
 {
-    internal class Utils
+    internal static class Utils
     {
-        public static void ShowErrorMessage(Exception e, bool showStackTrace = false)
+        public static void ShowErrorMessage(this Exception e, bool showStackTrace = false)
         {
             System.Windows.Forms.MessageBox.Show(e.Message + (showStackTrace ? Environment.NewLine + Environment.NewLine + e.StackTrace : ""), Localization.Get("Window", "Error"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
         }

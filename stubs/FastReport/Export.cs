@@ -1,6 +1,7 @@
 // Stand-in for the FastReport .NET reporting library (FastReport.Export): the exports the builder
 // and the configurator name. Rendering is not rebuilt: each export writes the prepared pages'
 // texts into its file, a line per text and a blank line between pages.
+using System.ComponentModel;
 using System.IO;
 using System.Text;
 
@@ -15,6 +16,7 @@ namespace FastReport.Export
             this.extension = extension;
         }
 
+        [Browsable(false)]
         public bool AllowOpenAfter { get; set; } = true;
         public bool OpenAfterExport { get; set; }
 

@@ -197,6 +197,9 @@ namespace FastReport.Utils
             this.item = item;
         }
 
+        /// <summary>
+        /// Writes each public, browsable setting; a nested settings object as "Name.Setting".
+        /// </summary>
         public void Write(object obj)
         {
             Write(obj, "");
@@ -206,7 +209,7 @@ namespace FastReport.Utils
         {
             foreach (var info in obj.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
             {
-                if (!info.CanRead || info.GetIndexParameters().Length > 0)
+                if (!info.CanRead || info.GetIndexParameters().Length > 0 || info.GetCustomAttribute<BrowsableAttribute>()?.Browsable == false)
                     continue;
                 if (info.CanWrite && Settings.IsSimple(info.PropertyType))
                 {

@@ -10,15 +10,11 @@ using FastReport.Utils;
 using FastReport.Forms;
 using FastReport.Export;
 using FastReport.Export.Text;
-using FastReport.Export.Zpl;
-using FastReport.Export.CSV;
 using FastReport.Export.Html;
 using FastReport.Export.RichText;
-using FastReport.Export.OpenXml;
-using FastReport.Export.TTF;
 using FastReport.Export.Image;
-using FastReport.Export.XML;
 using FastReport.Export.Email;
+using FastReport.Scheduler;
 
 namespace FastReport.Configurator.Forms
 {
@@ -66,7 +62,8 @@ namespace FastReport.Configurator.Forms
         {
             InitializeComponent();
 
-            info = new LinkLabel { AutoSize = false, TextAlign = ContentAlignment.MiddleCenter, Dock = DockStyle.Fill };
+            // Mono's LinkLabel draws its text only when aligned top left, without padding.
+            info = new LinkLabel { AutoSize = false, TextAlign = ContentAlignment.TopLeft, Dock = DockStyle.Fill };
             info.LinkClicked += (sender, e) =>
             {
                 switch ((string)e.Link.LinkData)
