@@ -21,26 +21,25 @@ namespace Tests
             owner.GetType().GetMethods(Flags).First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(owner, args);
 
         /// <summary>
-        /// Runs the action; every modal window it opens is answered by the button that gives
-        /// answer (or closed). Returns the windows' captions.
+        /// Runs the action; every modal window it opens is closed with answer (Mono's message
+        /// boxes give their buttons other results). Returns the windows' captions.
         /// </summary>
-        public static List<string> Answering(DialogResult answer, Action action)
+        public static List<string> Answering(DialogResult answer, Action action) => Answering(form => form.DialogResult = answer, action);
+
+        /// <summary>
+        /// Runs the action; answer handles each modal window it opens, once.
+        /// </summary>
+        public static List<string> Answering(Action<Form> answer, Action action)
         {
             var captions = new List<string>();
+            var handled = new HashSet<Form>();
             var timer = new Timer { Interval = 300 };
             timer.Tick += (s, e) =>
             {
-                foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && handled.Add(f)).ToList())
                 {
                     captions.Add(form.Text);
-                    var button = form.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == answer);
-                    if (button != null)
-                        button.PerformClick();
-                    else
-                    {
-                        form.DialogResult = answer;
-                        form.Close();
-                    }
+                    answer(form);
                 }
             };
             timer.Start();
@@ -55,5 +54,8 @@ namespace Tests
             }
             return captions;
         }
+
+        public static T Find<T>(Control parent) where T : Control =>
+            parent.Controls.OfType<T>().Concat(parent.Controls.Cast<Control>().Select(c => Find<T>(c))).FirstOrDefault(c => c != null);
     }
 }
