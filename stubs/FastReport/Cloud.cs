@@ -239,6 +239,7 @@ namespace FastReport.Cloud.StorageClient.Dropbox
         public OAuth.Token AccessToken { get; set; }
         public bool IsUserAuthorized { get; set; }
         protected override string ServiceName => "Dropbox";
+        protected override bool IsSignedIn => AccessToken != null && !string.IsNullOrWhiteSpace(AccessToken.TokenKey) && !string.IsNullOrWhiteSpace(AccessToken.TokenSecret);
 
         public string GetAuthorizationUrl() => AuthorizationUrl(ServiceName, info.Key);
 
@@ -251,7 +252,6 @@ namespace FastReport.Cloud.StorageClient.Dropbox
                 throw new Exception("Authorization failed: the user has not authorized the application");
             return new OAuth.Token(TokenFor(ServiceName, info.Key, info.Secret, "key"), TokenFor(ServiceName, info.Key, info.Secret, "secret"));
         }
-        protected override bool IsSignedIn => AccessToken != null && !string.IsNullOrWhiteSpace(AccessToken.TokenKey) && !string.IsNullOrWhiteSpace(AccessToken.TokenSecret);
     }
 }
 

@@ -155,9 +155,9 @@ namespace Microsoft.Win32.TaskScheduler
         {
             foreach (var action in Definition.Actions.OfType<ExecAction>())
             {
-                var info = new ProcessStartInfo(action.Path, action.Arguments) { UseShellExecute = false };
-                if (Environment.OSVersion.Platform == PlatformID.Unix && action.Path.EndsWith(".exe", StringComparison.OrdinalIgnoreCase))
-                    info = new ProcessStartInfo("mono", "\"" + action.Path + "\" " + action.Arguments) { UseShellExecute = false };
+                var throughMono = Environment.OSVersion.Platform == PlatformID.Unix && action.Path.EndsWith(".exe", StringComparison.OrdinalIgnoreCase);
+                var info = throughMono ? new ProcessStartInfo("mono", "\"" + action.Path + "\" " + action.Arguments) : new ProcessStartInfo(action.Path, action.Arguments);
+                info.UseShellExecute = false;
                 if (!string.IsNullOrEmpty(action.WorkingDirectory))
                     info.WorkingDirectory = action.WorkingDirectory;
                 Process.Start(info);
@@ -175,7 +175,7 @@ namespace Microsoft.Win32.TaskScheduler
 
         internal XElement Save()
         {
-            return new XElement("Task", new XAttribute("LastRunTime", LastRunTime.ToString("o")),
+            return new XElement("Task", new XAttribute("LastRunTime", LastRunTime),
                 new XElement("Triggers", Triggers.Select(t => t.Save())),
                 new XElement("Actions", Actions.OfType<ExecAction>().Select(a => new XElement("Exec",
                     new XAttribute("Path", a.Path ?? ""), new XAttribute("Arguments", a.Arguments ?? ""), new XAttribute("WorkingDirectory", a.WorkingDirectory ?? "")))));
@@ -184,7 +184,7 @@ namespace Microsoft.Win32.TaskScheduler
         internal static TaskDefinition Load(XElement xml)
         {
             var definition = new TaskDefinition();
-            definition.LastRunTime = DateTime.Parse((string)xml.Attribute("LastRunTime") ?? DateTime.MinValue.ToString("o"), null, System.Globalization.DateTimeStyles.RoundtripKind);
+            definition.LastRunTime = (DateTime?)xml.Attribute("LastRunTime") ?? DateTime.MinValue;
             foreach (var t in xml.Element("Triggers")?.Elements() ?? Enumerable.Empty<XElement>())
                 definition.Triggers.Add(Trigger.Load(t));
             foreach (var a in xml.Element("Actions")?.Elements("Exec") ?? Enumerable.Empty<XElement>())

@@ -1,7 +1,6 @@
 // Stand-in for the TaskScheduler library (Microsoft.Win32.TaskScheduler): the triggers the
 // scheduler builds, kept in the stand-in's task files, with their next start worked out here.
 using System;
-using System.Globalization;
 using System.Linq;
 using System.Xml.Linq;
 
@@ -55,7 +54,7 @@ namespace Microsoft.Win32.TaskScheduler
         internal XElement Save()
         {
             var xml = new XElement(TriggerType.ToString(), new XAttribute("Enabled", Enabled),
-                new XAttribute("StartBoundary", StartBoundary.ToString("s")), new XAttribute("Interval", Repetition.Interval));
+                new XAttribute("StartBoundary", StartBoundary), new XAttribute("Interval", Repetition.Interval));
             SaveSettings(xml);
             return xml;
         }
@@ -73,7 +72,7 @@ namespace Microsoft.Win32.TaskScheduler
                 default: trigger = new TimeTrigger(); break;
             }
             trigger.Enabled = (bool)xml.Attribute("Enabled");
-            trigger.StartBoundary = DateTime.ParseExact((string)xml.Attribute("StartBoundary"), "s", CultureInfo.InvariantCulture);
+            trigger.StartBoundary = (DateTime)xml.Attribute("StartBoundary");
             trigger.Repetition.Interval = (TimeSpan)xml.Attribute("Interval");
             trigger.LoadSettings(xml);
             return trigger;
