@@ -18,6 +18,11 @@ namespace Tests
     {
         private readonly BuilderTests files = new BuilderTests();
 
+        /// <summary>
+        /// The user's recent files, put back when the test ends.
+        /// </summary>
+        private readonly string recentFiles = Utils.GetRegistryValue("Configurator_RecentFiles");
+
         public ConfiguratorTests()
         {
             Environment.SetEnvironmentVariable("MONO_IOMAP", "all");
@@ -29,6 +34,7 @@ namespace Tests
         {
             foreach (var form in shown)
                 form.Dispose();
+            Utils.SetRegistryValue("Configurator_RecentFiles", recentFiles);
             files.Dispose();
         }
 
