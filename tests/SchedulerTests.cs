@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -23,7 +24,25 @@ namespace Tests
             Environment.SetEnvironmentVariable("MONO_IOMAP", "all");
         }
 
-        public void Dispose() => files.Dispose();
+        private readonly List<Form> shown = new List<Form>();
+
+        public void Dispose()
+        {
+            foreach (var form in shown)
+                form.Dispose();
+            files.Dispose();
+        }
+
+        /// <summary>
+        /// The main window on screen, as Program runs it: Mono's grid selects rows only then.
+        /// </summary>
+        private MainForm Main()
+        {
+            var main = new MainForm();
+            main.Show();
+            shown.Add(main);
+            return main;
+        }
 
         private static TaskForm Fill(TaskForm form, string name, string config, int trigger)
         {
@@ -42,17 +61,21 @@ namespace Tests
         [Fact]
         public void NewDailyTaskIsListedAndEditedBack()
         {
-            Ok(Fill(new TaskForm(), "daily", "/x/a.fcx;/x/b.fcx", 0));
+            var main = Main();
+            UI.Answering(form => Ok(Fill((TaskForm)form, "daily", "/x/a.fcx;/x/b.fcx", 0)), () => UI.Call(main, "C_AddNewTaskButton_Click", null, EventArgs.Empty));
             var task = TaskUtils.GetTask("daily");
             Assert.Equal(new[] { "/x/a.fcx", "/x/b.fcx" }, task.Definition.Actions.Cast<ExecAction>().Select(a => a.Arguments));
             Assert.All(task.Definition.Actions.Cast<ExecAction>(), a => Assert.EndsWith("Builder.exe", a.Path));
             Assert.True(task.NextRunTime > DateTime.Now);
 
-            var grid = UI.Field<DataGridView>(new MainForm(), "c_TasksGrid");
+            var grid = UI.Field<DataGridView>(main, "c_TasksGrid");
             Assert.Equal("daily", grid.Rows[0].Cells[1].Value);
             Assert.Equal(task.NextRunTime.ToString(), grid.Rows[0].Cells[2].Value);
 
-            var edit = new TaskForm(task);
+            // The new row is the selected one, and Edit loads it back.
+            TaskForm edit = null;
+            UI.Answering(form => (edit = (TaskForm)form).Close(), () => UI.Call(main, "C_EditTaskButton_Click", null, EventArgs.Empty));
+            Assert.Equal("daily", UI.Field<TextBox>(edit, "c_NameTextBox").Text);
             Assert.False(UI.Field<TextBox>(edit, "c_NameTextBox").Enabled);
             Assert.Equal(0, UI.Field<ComboBox>(edit, "c_TriggerComboBox").SelectedIndex);
             Assert.Equal("/x/a.fcx;/x/b.fcx", UI.Field<TextBox>(edit, "c_ConfigTextBox").Text);
@@ -63,14 +86,19 @@ namespace Tests
         {
             var config = files.Config("<Report Path=\"a.frx\"/><Save To=\"folder\" Path=\"out\"/>");
             Ok(Fill(new TaskForm(), "run", config, 4));
-            var main = new MainForm();
+            var main = Main();
             UI.Field<DataGridView>(main, "c_TasksGrid").Rows[0].Selected = true;
-            UI.Call(main, "C_RunTaskButton_Click", null, EventArgs.Empty);
-            for (int i = 0; i < 300 && !File.Exists(Path.Combine(files.Dir, "out", "a.fpx")); i++)
-                Thread.Sleep(100);
-            Thread.Sleep(500);
+            // The second run acts on the row the refresh after the first one left selected.
+            for (int run = 0; run < 2; run++)
+            {
+                UI.Call(main, "C_RunTaskButton_Click", null, EventArgs.Empty);
+                for (int i = 0; i < 300 && !File.Exists(Path.Combine(files.Dir, "out", "a.fpx")); i++)
+                    Thread.Sleep(100);
+                Thread.Sleep(500);
+                Assert.True(File.Exists(Path.Combine(files.Dir, "out", "a.fpx")));
+                File.Delete(Path.Combine(files.Dir, "out", "a.fpx"));
+            }
             Assert.Contains("All tasks completed.", File.ReadAllText(config + "-log.txt"));
-            Assert.True(File.Exists(Path.Combine(files.Dir, "out", "a.fpx")));
             Assert.NotEqual("", UI.Field<DataGridView>(main, "c_TasksGrid").Rows[0].Cells[3].Value);
             Assert.Equal(DateTime.MinValue, TaskUtils.GetTask("run").NextRunTime);
         }
@@ -79,10 +107,10 @@ namespace Tests
         public void UntickingEnabledDisablesTheStoredTriggers()
         {
             Ok(Fill(new TaskForm(), "t", "/x/a.fcx", 0));
-            var grid = UI.Field<DataGridView>(new MainForm(), "c_TasksGrid");
+            var grid = UI.Field<DataGridView>(Main(), "c_TasksGrid");
             grid.Rows[0].Cells[0].Value = false;
             Assert.All(TaskUtils.GetTask("t").Definition.Triggers, t => Assert.False(t.Enabled));
-            Assert.Equal(false, UI.Field<DataGridView>(new MainForm(), "c_TasksGrid").Rows[0].Cells[0].Value);
+            Assert.Equal(false, UI.Field<DataGridView>(Main(), "c_TasksGrid").Rows[0].Cells[0].Value);
         }
 
         [Fact]
@@ -132,20 +160,24 @@ namespace Tests
         [Fact]
         public void DeleteAsksFirst()
         {
+            Ok(Fill(new TaskForm(), "first", "/x/a.fcx", 0));
             Ok(Fill(new TaskForm(), "gone", "/x/a.fcx", 0));
-            var main = new MainForm();
-            UI.Field<DataGridView>(main, "c_TasksGrid").Rows[0].Selected = true;
+            var main = Main();
+            var grid = UI.Field<DataGridView>(main, "c_TasksGrid");
+            grid.CurrentCell = grid.Rows[1].Cells[0];
             UI.Answering(DialogResult.No, () => UI.Call(main, "C_DeleteTaskButton_Click", null, EventArgs.Empty));
             Assert.NotNull(TaskUtils.GetTask("gone"));
             UI.Answering(DialogResult.Yes, () => UI.Call(main, "C_DeleteTaskButton_Click", null, EventArgs.Empty));
             Assert.Null(TaskUtils.GetTask("gone"));
-            Assert.Equal(0, UI.Field<DataGridView>(main, "c_TasksGrid").Rows.Count);
+            // The list shrank: the row left selected is the one the next Delete removes.
+            UI.Answering(DialogResult.Yes, () => UI.Call(main, "C_DeleteTaskButton_Click", null, EventArgs.Empty));
+            Assert.Equal(0, grid.Rows.Count);
         }
 
         [Fact]
         public void AboutOpens()
         {
-            var captions = UI.Answering(DialogResult.OK, () => UI.Field<ToolStripItem>(new MainForm(), "c_AboutButton").PerformClick());
+            var captions = UI.Answering(DialogResult.OK, () => UI.Field<ToolStripItem>(Main(), "c_AboutButton").PerformClick());
             Assert.Equal(new[] { "О программе" }, captions);
         }
     }

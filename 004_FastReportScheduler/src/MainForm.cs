@@ -131,7 +131,8 @@ namespace FastReport.Scheduler {
 			if (c_TasksGrid.SelectedRows.Count <= 0) {
 				selectedTask = "";
 			} else {
-				selectedTask = c_TasksGrid.SelectedRows[0].Cells[1].Value.ToString();
+				// Mono selects a row while Rows.Add is still filling it: updateTaskList reads it again.
+				selectedTask = c_TasksGrid.SelectedRows[0].Cells[1].Value?.ToString();
 			}
 
 			updateButtonsEnable();
@@ -170,6 +171,7 @@ namespace FastReport.Scheduler {
 				c_TasksGrid.Rows.Add(isEnable , task.Name, task.NextRunTime.Year < 2000 ? "" : task.NextRunTime.ToString(), task.LastRunTime.Year < 2000 ? "" : task.LastRunTime.ToString());
 			}
 			if (rowIndex < c_TasksGrid.Rows.Count) c_TasksGrid.CurrentCell = c_TasksGrid.Rows[rowIndex].Cells[0];
+			C_TasksGrid_SelectionChanged(c_TasksGrid, EventArgs.Empty);
 		}
 
 		void updateButtonsEnable() {
