@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -14,10 +13,8 @@ namespace Tests
     /// <summary>
     /// The configurator's main window as Program creates it, with its dialogs answered.
     /// </summary>
-    public class ConfiguratorTests : IDisposable
+    public class ConfiguratorTests : ShownForms
     {
-        private readonly BuilderTests files = new BuilderTests();
-
         /// <summary>
         /// The user's recent files, put back when the test ends.
         /// </summary>
@@ -28,25 +25,10 @@ namespace Tests
             Environment.SetEnvironmentVariable("MONO_IOMAP", "all");
         }
 
-        private readonly List<Form> shown = new List<Form>();
-
-        public void Dispose()
+        public override void Dispose()
         {
-            foreach (var form in shown)
-                form.Dispose();
+            base.Dispose();
             Utils.SetRegistryValue("Configurator_RecentFiles", recentFiles);
-            files.Dispose();
-        }
-
-        /// <summary>
-        /// Shown, as the buttons and panels of a hidden window neither click nor show.
-        /// </summary>
-        private T Show<T>(T control) where T : Control
-        {
-            var form = control as Form ?? new Form { ClientSize = control.Size, Controls = { control } };
-            form.Show();
-            shown.Add(form);
-            return control;
         }
 
         private static T F<T>(MainForm main, string name) => UI.Field<T>(main, name);

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -13,35 +12,13 @@ namespace Tests
     /// <summary>
     /// The scheduler's forms on the task scheduler stand-in, its tasks kept in a fresh folder.
     /// </summary>
-    public class SchedulerTests : IDisposable
+    public class SchedulerTests : ShownForms
     {
-        private readonly BuilderTests files = new BuilderTests();
-
         public SchedulerTests()
         {
             Environment.SetEnvironmentVariable("TASKSCHEDULER_DIR", Path.Combine(files.Dir, "tasks"));
             // As the README's start command sets it for the builder runs the scheduler starts.
             Environment.SetEnvironmentVariable("MONO_IOMAP", "all");
-        }
-
-        private readonly List<Form> shown = new List<Form>();
-
-        public void Dispose()
-        {
-            foreach (var form in shown)
-                form.Dispose();
-            files.Dispose();
-        }
-
-        /// <summary>
-        /// The main window on screen, as Program runs it: Mono's grid selects rows only then.
-        /// </summary>
-        private MainForm Main()
-        {
-            var main = new MainForm();
-            main.Show();
-            shown.Add(main);
-            return main;
         }
 
         private static TaskForm Fill(TaskForm form, string name, string config, int trigger)
@@ -61,7 +38,7 @@ namespace Tests
         [Fact]
         public void NewDailyTaskIsListedAndEditedBack()
         {
-            var main = Main();
+            var main = Show(new MainForm());
             UI.Answering(form => Ok(Fill((TaskForm)form, "daily", "/x/a.fcx;/x/b.fcx", 0)), () => UI.Call(main, "C_AddNewTaskButton_Click", null, EventArgs.Empty));
             var task = TaskUtils.GetTask("daily");
             Assert.Equal(new[] { "/x/a.fcx", "/x/b.fcx" }, task.Definition.Actions.Cast<ExecAction>().Select(a => a.Arguments));
@@ -86,7 +63,7 @@ namespace Tests
         {
             var config = files.Config("<Report Path=\"a.frx\"/><Save To=\"folder\" Path=\"out\"/>");
             Ok(Fill(new TaskForm(), "run", config, 4));
-            var main = Main();
+            var main = Show(new MainForm());
             UI.Field<DataGridView>(main, "c_TasksGrid").Rows[0].Selected = true;
             // The second run acts on the row the refresh after the first one left selected.
             for (int run = 0; run < 2; run++)
@@ -107,10 +84,10 @@ namespace Tests
         public void UntickingEnabledDisablesTheStoredTriggers()
         {
             Ok(Fill(new TaskForm(), "t", "/x/a.fcx", 0));
-            var grid = UI.Field<DataGridView>(Main(), "c_TasksGrid");
+            var grid = UI.Field<DataGridView>(Show(new MainForm()), "c_TasksGrid");
             grid.Rows[0].Cells[0].Value = false;
             Assert.All(TaskUtils.GetTask("t").Definition.Triggers, t => Assert.False(t.Enabled));
-            Assert.Equal(false, UI.Field<DataGridView>(Main(), "c_TasksGrid").Rows[0].Cells[0].Value);
+            Assert.Equal(false, UI.Field<DataGridView>(Show(new MainForm()), "c_TasksGrid").Rows[0].Cells[0].Value);
         }
 
         [Fact]
@@ -162,7 +139,7 @@ namespace Tests
         {
             Ok(Fill(new TaskForm(), "first", "/x/a.fcx", 0));
             Ok(Fill(new TaskForm(), "gone", "/x/a.fcx", 0));
-            var main = Main();
+            var main = Show(new MainForm());
             var grid = UI.Field<DataGridView>(main, "c_TasksGrid");
             grid.CurrentCell = grid.Rows[1].Cells[0];
             UI.Answering(DialogResult.No, () => UI.Call(main, "C_DeleteTaskButton_Click", null, EventArgs.Empty));
@@ -177,7 +154,7 @@ namespace Tests
         [Fact]
         public void AboutOpens()
         {
-            var captions = UI.Answering(DialogResult.OK, () => UI.Field<ToolStripItem>(Main(), "c_AboutButton").PerformClick());
+            var captions = UI.Answering(DialogResult.OK, () => UI.Field<ToolStripItem>(Show(new MainForm()), "c_AboutButton").PerformClick());
             Assert.Equal(new[] { "О программе" }, captions);
         }
     }

@@ -58,4 +58,33 @@ namespace Tests
         public static T Find<T>(Control parent) where T : Control =>
             parent.Controls.OfType<T>().Concat(parent.Controls.Cast<Control>().Select(c => Find<T>(c))).FirstOrDefault(c => c != null);
     }
+
+    /// <summary>
+    /// A test's report files in a fresh folder and the windows it shows, all gone when it ends.
+    /// </summary>
+    public abstract class ShownForms : IDisposable
+    {
+        protected readonly BuilderTests files = new BuilderTests();
+
+        private readonly List<Form> shown = new List<Form>();
+
+        public virtual void Dispose()
+        {
+            foreach (var form in shown)
+                form.Dispose();
+            files.Dispose();
+        }
+
+        /// <summary>
+        /// Shown, as the buttons and panels of a hidden window neither click nor show, and
+        /// Mono's grids select no rows.
+        /// </summary>
+        protected T Show<T>(T control) where T : Control
+        {
+            var form = control as Form ?? new Form { ClientSize = control.Size, Controls = { control } };
+            form.Show();
+            shown.Add(form);
+            return control;
+        }
+    }
 }
