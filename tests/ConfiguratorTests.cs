@@ -230,6 +230,24 @@ namespace Tests
         }
 
         [Fact]
+        public void CreateShortcutWritesOneThatRunsTheBuilderOnTheConfig()
+        {
+            var path = files.Config("<Report Path=\"a.frx\"/>");
+            var main = Opened(path);
+            var shortcut = Path.Combine(files.Dir, "report.lnk");
+            UI.Answering(DialogResult.Cancel, () => Click(main, "c_Bottom_CreateShortcutButton"));
+            Assert.False(File.Exists(shortcut));
+
+            UI.Answering(form =>
+            {
+                form.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = shortcut;
+                ((Button)form.AcceptButton).PerformClick();
+            }, () => Click(main, "c_Bottom_CreateShortcutButton"));
+            var folder = Path.GetDirectoryName(new Uri(typeof(MainForm).Assembly.CodeBase).LocalPath);
+            Assert.Equal(new[] { "TargetPath=" + Path.Combine(folder, "Builder.exe"), "WorkingDirectory=" + folder, $"Arguments=\"{path}\"" }, File.ReadAllLines(shortcut).Take(3));
+        }
+
+        [Fact]
         public void AboutOpensTheSchedulersDialog()
         {
             var shown = UI.Answering(DialogResult.OK, () => ClickItem(Show(new MainForm()), "c_AboutButton"));

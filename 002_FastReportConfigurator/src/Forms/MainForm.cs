@@ -174,9 +174,10 @@ namespace FastReport.Configurator.Forms
 
                 try
                 {
-                    // Late-bound COM shell object created from its CLSID. dynamic avoids a
-                    // compile-time interop reference.
-                    dynamic shell = Activator.CreateInstance(Type.GetTypeFromCLSID(Guid.Parse("{72C24DD5-D70A-438B-8A42-98424B88AFB8}")));
+                    // Late-bound shell object: the stand-in's type where it is built beside the
+                    // program (not on Windows), else the COM object created from its CLSID.
+                    // dynamic avoids a compile-time interop reference.
+                    dynamic shell = Activator.CreateInstance(Type.GetType("IWshRuntimeLibrary.WshShell, IWshRuntimeLibrary") ?? Type.GetTypeFromCLSID(Guid.Parse("{72C24DD5-D70A-438B-8A42-98424B88AFB8}")));
                     dynamic shortcut = (dynamic)shell.CreateShortcut(f.FileName);
                     shortcut.TargetPath = Global.BuilderFullPath;
                     shortcut.WorkingDirectory = Global.WorkingDirectory;
