@@ -36,7 +36,12 @@ namespace Tests
             return path;
         }
 
-        public static string Run(params string[] args)
+        public static string Run(params string[] args) => Run(true, args);
+
+        /// <summary>
+        /// Without MONO_IOMAP, Mono takes a backslash as part of a name, as a system with '/' paths does.
+        /// </summary>
+        public static string Run(bool ioMap, params string[] args)
         {
             var exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Builder.exe");
             var info = new ProcessStartInfo("mono", "\"" + exe + "\" " + string.Join(" ", Array.ConvertAll(args, a => "\"" + a + "\"")))
@@ -44,7 +49,9 @@ namespace Tests
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
             };
-            info.EnvironmentVariables["MONO_IOMAP"] = "all";
+            info.EnvironmentVariables.Remove("MONO_IOMAP");
+            if (ioMap)
+                info.EnvironmentVariables["MONO_IOMAP"] = "all";
             using (var process = Process.Start(info))
             {
                 var output = process.StandardOutput.ReadToEndAsync();
@@ -68,7 +75,7 @@ namespace Tests
         public void RunSavesPreparedReportsAndLog()
         {
             var config = Config("<Report Path=\"a.frx;b.frx\"/>" + Params + "<Save To=\"folder\" Path=\"out\"/>");
-            var output = Run(config);
+            var output = Run(false, config);
             Assert.Contains("All tasks completed.", output);
             Assert.Contains("<text>Sales for 2023</text>", Read("out/a.fpx"));
             Assert.Contains("<text>Sales of 2023</text>", Read("out/b.fpx"));
@@ -100,6 +107,8 @@ namespace Tests
             var output = Run("--config-path=" + Path.Combine(Dir, "other.fcx"), "--param-value=2024", "--save-to=folder", "--save-path=out");
             Assert.Contains("All tasks completed.", output);
             Assert.Contains("<text>Sales for 2024</text>", Read("out/a.fpx"));
+            Run("--param-value=2025", "--config-path=" + Path.Combine(Dir, "other.fcx"), "--save-to=folder", "--save-path=out");
+            Assert.Contains("<text>Sales for 2025</text>", Read("out/a.fpx"));
         }
 
         [Fact]
@@ -141,13 +150,13 @@ namespace Tests
         }
 
         [Fact]
-        public void UnknownNamesAreLoggedAndSkipped()
+        public void UnknownNamesAreLoggedAndAnUnknownSaveTargetFails()
         {
             var output = Run(Config("<Report Path=\"a.frx\"/><Export As=\"zip\"/><Save To=\"moon\"/><Datasource ConnectionName=\"csv\"/>"));
             Assert.Contains("Unknown export \"zip\"", output);
-            Assert.Contains("Unknown save target 'moon'", output);
+            Assert.Contains("[ERROR] BuilderException: Unknown save target 'moon'", output);
             Assert.Contains("Unknown data source: csv", output);
-            Assert.Contains("All tasks completed.", output);
+            Assert.DoesNotContain("All tasks completed.", output);
         }
     }
 }

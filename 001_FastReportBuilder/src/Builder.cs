@@ -138,11 +138,10 @@ namespace FastReport.Builder
                     {
                       
                         LoadConfig(arguments);
-                        // Blanking this option and restarting at 0 re-applies every option to the
-                        // new config without loading it twice; the loop then moves to index 1, so
-                        // args[0] is not parsed again.
+                        // Blanking this option and restarting at -1 re-applies every option to the
+                        // new config, from args[0] on, without loading it twice.
                         args[i] = "";
-                        i = 0;                        
+                        i = -1;                        
                         continue;
                     }
                 }

@@ -27,7 +27,7 @@ namespace FastReport.Builder.Commands
                     if (!string.IsNullOrWhiteSpace(Builder.LoadedConfig) && !Path.IsPathRooted(fullpath))
                     {
                         // A relative entry is taken from the config file's folder.
-                        fullpath = Path.GetDirectoryName(Builder.LoadedConfig) + "\\\\" + fullpath;
+                        fullpath = Path.Combine(Path.GetDirectoryName(Builder.LoadedConfig), fullpath);
                     }
 
                     string[] files;

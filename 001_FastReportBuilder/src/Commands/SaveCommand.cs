@@ -19,8 +19,7 @@ namespace FastReport.Builder.Commands
             Name = "save";
             Run = () =>
             {
-                // An unknown target is only logged, so the run still reports every task as
-                // finished.
+                // An unknown target fails the run, as nothing is saved.
                 string to = Params["to"].ToLower();
                 switch(to)
                 {
@@ -46,8 +45,7 @@ namespace FastReport.Builder.Commands
                         saveToOneDrive();
                         break;
                     default:
-                        Logger.Log("Unknown save target '" + to + "'");
-                        break;
+                        throw new BuilderException("Unknown save target '" + to + "'");
                 }
             };
         }
