@@ -194,6 +194,14 @@ namespace Tests
             UI.Answering(DialogResult.No, () => ClickItem(main, "c_File_ExitButton"));
             Assert.False(main.Visible);
             Assert.Contains("a.frx", files.Read("c.fcx"));
+
+            var path = files.Config("<Report Path=\"a.frx\"/><SendEmail/>");
+            UI.Answering(form =>
+            {
+                ((EmailExport)UI.Find<PropertyGrid>(form).SelectedObject).Address = "to@example.com";
+                form.DialogResult = DialogResult.OK;
+            }, () => main = Opened(path));
+            Assert.EndsWith("*", main.Text);
         }
 
         [Fact]

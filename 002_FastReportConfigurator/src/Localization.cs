@@ -46,7 +46,7 @@ namespace FastReport.Configurator
             var text = get(Language, str);
             // Missing text falls back to English, then to a visible placeholder, so a caller never
             // gets null.
-            if (text == null && Language != defaultLanguage)
+            if (text == null && Language != Language.EN)
                 text = get(Language.EN, str);
             if (text == null)
                 text = string.Format("<TEXT NOT FOUND> \"{0}\"", str);

@@ -158,10 +158,12 @@ namespace FastReport.Configurator.Forms
                 startInfo.FileName = Global.BuilderFullPath;
                 startInfo.Arguments = $"\"{loadedConfig}\" --no-file-log --no-close";
 
-                var process = new Process();
-                process.StartInfo = startInfo;
-                process.Start();
-                process.WaitForExit();
+                using (var process = new Process())
+                {
+                    process.StartInfo = startInfo;
+                    process.Start();
+                    process.WaitForExit();
+                }
             };
 
             c_Bottom_CreateShortcutButton.Click += (sender, e) =>
@@ -266,8 +268,8 @@ namespace FastReport.Configurator.Forms
 
             c_AboutButton.Click += (sender, e) =>
             {
-                var f = new AboutForm();
-                f.ShowDialog();
+                using (var f = new AboutForm())
+                    f.ShowDialog();
             };
 
             // The report path is written into config on every change, so saveConfig does not copy
@@ -436,6 +438,7 @@ namespace FastReport.Configurator.Forms
 
             config.Load(text);
             loadedConfig = path;
+            var address = config.Sendemail.GetProp("Address");
 
             // Recent list kept in the registry, separated by ';', newest first and at most 6
             // entries. For example, loading "b" over "a;b;c" gives "b;a;c".
@@ -456,8 +459,8 @@ namespace FastReport.Configurator.Forms
             c_ReportPathTextBox.Text = config.Report.GetProp("Path");
 
             // Must stay last: setting the check boxes, combo boxes and text above fires
-            // setDirtyEvent.
-            dirty = false;
+            // setDirtyEvent. Only an address entered in the e-mail dialog opened above is unsaved.
+            dirty = config.Sendemail.GetProp("Address") != address;
             return true;
         }
 
@@ -619,6 +622,7 @@ namespace FastReport.Configurator.Forms
         /// </summary>
         private void reset()
         {
+            c_ParamsCheckBox.Checked = false;
             c_ExportCheckBox.Checked = false;
             c_SaveCheckBox.Checked = false;
             c_SendemailCheckBox.Checked = false;

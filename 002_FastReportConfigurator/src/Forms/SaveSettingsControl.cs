@@ -209,12 +209,13 @@ namespace FastReport.Configurator.Forms
         {
             this.c_Folder_PathButton.Click += (sender, e) =>
             {
-                var fbd = new System.Windows.Forms.FolderBrowserDialog();
+                using (var fbd = new System.Windows.Forms.FolderBrowserDialog())
+                {
+                    // On cancel, the current path text stays as it was.
+                    if (fbd.ShowDialog() != System.Windows.Forms.DialogResult.OK) return;
 
-                // On cancel, the current path text stays as it was.
-                if (fbd.ShowDialog() != System.Windows.Forms.DialogResult.OK) return;
-
-                this.c_Folder_PathTextBox.Text = fbd.SelectedPath;
+                    this.c_Folder_PathTextBox.Text = fbd.SelectedPath;
+                }
             };
         }
 
