@@ -39,7 +39,7 @@ namespace FastReport.Scheduler
             // "Main/Title".
             var path2 = string.Join("/", path.Where(p => !string.IsNullOrWhiteSpace(p)));
             var res = get(Language, path2);
-            if (res == null && Language != defaultLanguage) res = get(Language.EN, path2);
+            if (res == null && Language != Language.EN) res = get(Language.EN, path2);
             if (res == null) res = string.Format("<TEXT NOT FOUND> \"{0}\"", path2);
             return res;
         }

@@ -87,8 +87,8 @@ namespace FastReport.Scheduler {
 			};
 
 			c_AboutButton.Click += (sender, e) => {
-				var af = new AboutForm();
-				af.ShowDialog();
+				using (var af = new AboutForm())
+					af.ShowDialog();
 			};
 		}
 

@@ -567,7 +567,7 @@ namespace FastReport.Scheduler
             // c_Once_RepeatDate
             // 
             this.c_Once_RepeatDate.CustomFormat = "H:m";
-            this.c_Once_RepeatDate.Format = System.Windows.Forms.DateTimePickerFormat.Time;
+            this.c_Once_RepeatDate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.c_Once_RepeatDate.Location = new System.Drawing.Point(118, 46);
             this.c_Once_RepeatDate.Name = "c_Once_RepeatDate";
             this.c_Once_RepeatDate.ShowUpDown = true;
