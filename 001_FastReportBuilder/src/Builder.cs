@@ -118,15 +118,15 @@ namespace FastReport.Builder
                 string propertyName = "";
                 string arguments = "";
 
-                int index = substring.IndexOf('-');
-                int index2 = substring.IndexOf('=');
+                int dashIndex = substring.IndexOf('-');
+                int equalsIndex = substring.IndexOf('=');
 
                 // Flags with no '=' or no '-' before it, such as "--no-close", are skipped here.
-                if (index != -1 && index2 != -1 && index < index2)
+                if (dashIndex != -1 && equalsIndex != -1 && dashIndex < equalsIndex)
                 {
-                    commandName = substring.Substring(0, index);
-                    propertyName = substring.Substring(index + 1, index2 - index - 1);
-                    arguments = substring.Substring(index2 + 1, substring.Length - index2 - 1);
+                    commandName = substring.Substring(0, dashIndex);
+                    propertyName = substring.Substring(dashIndex + 1, equalsIndex - dashIndex - 1);
+                    arguments = substring.Substring(equalsIndex + 1, substring.Length - equalsIndex - 1);
                     
                     // Properties are written into Config before it may be replaced below, so a
                     // later config path loads a new document and earlier options are re-read

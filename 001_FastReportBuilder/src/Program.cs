@@ -14,8 +14,7 @@ namespace FastReport.Builder
 
             if (args.Length == 0)
             {
-                string s = "To run builder specify path to the config file.\r\nSee documentation for more information.";
-                Console.WriteLine(s);
+                Console.WriteLine("To run builder specify path to the config file.\r\nSee documentation for more information.");
                 return;
             }
             

@@ -54,16 +54,16 @@ namespace FastReport.Builder.Commands
                     }
                     foreach (var file in files)
                     {
-                        string fullpath2 = Path.GetFullPath(file);
-                        ReportInfo ri = new ReportInfo() { Report = new Report(), Path = fullpath2 };
-                        switch (Path.GetExtension(fullpath2).ToLower())
+                        string filePath = Path.GetFullPath(file);
+                        ReportInfo ri = new ReportInfo() { Report = new Report(), Path = filePath };
+                        switch (Path.GetExtension(filePath).ToLower())
                         {
                             case ".frx":
-                                ri.Report.Load(fullpath2);
+                                ri.Report.Load(filePath);
                                 ri.Prepared = false;
                                 break;
                             case ".fpx":
-                                ri.Report.LoadPrepared(fullpath2);
+                                ri.Report.LoadPrepared(filePath);
                                 ri.Prepared = true;
                                 break;
                             // Other extensions are tried as report templates, and a file that
@@ -71,7 +71,7 @@ namespace FastReport.Builder.Commands
                             default:
                                 try
                                 {
-                                    ri.Report.Load(fullpath2);
+                                    ri.Report.Load(filePath);
                                     ri.Prepared = false;
                                 }
                                 catch
@@ -83,7 +83,7 @@ namespace FastReport.Builder.Commands
                         }
                         Builder.Reports.Add(ri);
                         loaded = true;
-                        Logger.Log("Report loaded: " + fullpath2);
+                        Logger.Log("Report loaded: " + filePath);
                     }
                 }
                 // At least one report must load; otherwise the run fails here before later
