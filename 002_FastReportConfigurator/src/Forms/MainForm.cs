@@ -180,7 +180,7 @@ namespace FastReport.Configurator.Forms
                     // program (not on Windows), else the COM object created from its CLSID.
                     // dynamic avoids a compile-time interop reference.
                     dynamic shell = Activator.CreateInstance(Type.GetType("IWshRuntimeLibrary.WshShell, IWshRuntimeLibrary") ?? Type.GetTypeFromCLSID(Guid.Parse("{72C24DD5-D70A-438B-8A42-98424B88AFB8}")));
-                    dynamic shortcut = (dynamic)shell.CreateShortcut(f.FileName);
+                    dynamic shortcut = shell.CreateShortcut(f.FileName);
                     shortcut.TargetPath = Global.BuilderFullPath;
                     shortcut.WorkingDirectory = Global.WorkingDirectory;
                     shortcut.Arguments = $"\"{loadedConfig}\"";
