@@ -2,15 +2,15 @@ namespace WELDERIX.Parsec.Win.Controls.QRCode
 {
     partial class UCQRCodeSecure 
     {
-        /// < summary>
+        /// <summary>
         /// Required designer variable.
-        /// </summary >
+        /// </summary>
         private System.ComponentModel.IContainer components = null;
 
-        /// < summary>
+        /// <summary>
         /// Clean up any resources being used.
-        /// </summary >
-        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param >
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -22,10 +22,10 @@ namespace WELDERIX.Parsec.Win.Controls.QRCode
 
         #region Component Designer generated code
 
-        /// < summary>
+        /// <summary>
         /// Required method for Designer support - do not modify
         /// the contents of this method with the code editor.
-        /// </summary >
+        /// </summary>
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
