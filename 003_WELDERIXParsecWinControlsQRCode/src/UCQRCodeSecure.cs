@@ -52,7 +52,7 @@ namespace WELDERIX.Parsec.Win.Controls.QRCode
             _configuration = value;
             // ==========================
 
-            secureKey.Text = value.SecureKey ?? "303132333435363738393A3B3C3D3E3F";
+            secureKey.Text = value.SecureKey ?? WELDERIX.Parsec.QRCode.QREncoder.DefaultKey;
         }
 
         private WELDERIX.Parsec.QRCode.QRCodeConfiguration Assemble()
@@ -113,7 +113,7 @@ namespace WELDERIX.Parsec.Win.Controls.QRCode
 
         private void btnDefaultKey_Click(object sender, EventArgs e)
         {
-            secureKey.Text = "303132333435363738393A3B3C3D3E3F";
+            secureKey.Text = WELDERIX.Parsec.QRCode.QREncoder.DefaultKey;
         }
 
         private void GenerateSecureQR_Click(object sender, EventArgs e)
@@ -137,7 +137,7 @@ namespace WELDERIX.Parsec.Win.Controls.QRCode
         {
             // The reverse case: the code is encoded under the key currently shown, so a reader
             // that holds that key can be switched back to the default.
-            string code = new WELDERIX.Parsec.QRCode.QREncoder(new WELDERIX.Parsec.QRCode.QRCodeConfiguration(secureKey.Text)).GetChangeSecureKey("303132333435363738393A3B3C3D3E3F");
+            string code = new WELDERIX.Parsec.QRCode.QREncoder(new WELDERIX.Parsec.QRCode.QRCodeConfiguration(secureKey.Text)).GetChangeSecureKey(WELDERIX.Parsec.QRCode.QREncoder.DefaultKey);
 
             using (QRGenerator.QRCode.QRCodeForm form = new QRGenerator.QRCode.QRCodeForm())
             {
