@@ -42,14 +42,14 @@ namespace FastReport.Configurator
         /// </summary>
         public static string Get(params string[] path)
         {
-            var str = string.Join("/", path.Where(p => !string.IsNullOrWhiteSpace(p)));
-            var text = get(Language, str);
+            var joinedPath = string.Join("/", path.Where(p => !string.IsNullOrWhiteSpace(p)));
+            var text = get(Language, joinedPath);
             // Missing text falls back to English, then to a visible placeholder, so a caller never
             // gets null.
             if (text == null && Language != Language.EN)
-                text = get(Language.EN, str);
+                text = get(Language.EN, joinedPath);
             if (text == null)
-                text = string.Format("<TEXT NOT FOUND> \"{0}\"", str);
+                text = string.Format("<TEXT NOT FOUND> \"{0}\"", joinedPath);
             return text;
         }
 

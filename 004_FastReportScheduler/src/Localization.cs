@@ -37,10 +37,10 @@ namespace FastReport.Scheduler
         {
             // Null or blank segments are dropped, so Get("Main", null, "Title") looks up
             // "Main/Title".
-            var path2 = string.Join("/", path.Where(p => !string.IsNullOrWhiteSpace(p)));
-            var res = get(Language, path2);
-            if (res == null && Language != Language.EN) res = get(Language.EN, path2);
-            if (res == null) res = string.Format("<TEXT NOT FOUND> \"{0}\"", path2);
+            var joinedPath = string.Join("/", path.Where(p => !string.IsNullOrWhiteSpace(p)));
+            var res = get(Language, joinedPath);
+            if (res == null && Language != Language.EN) res = get(Language.EN, joinedPath);
+            if (res == null) res = string.Format("<TEXT NOT FOUND> \"{0}\"", joinedPath);
             return res;
         }
         private static string get(Language lang, string path)
