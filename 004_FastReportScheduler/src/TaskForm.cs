@@ -377,9 +377,8 @@ namespace FastReport.Scheduler
         private int[] getDaysOfMonth()
         {
             int tmp;
-            int[] result = c_EveryMonth_DaysTextBox.Text.Split(new string[] { ",", ";", " " }, StringSplitOptions.RemoveEmptyEntries).Select(s =>
+            return c_EveryMonth_DaysTextBox.Text.Split(new string[] { ",", ";", " " }, StringSplitOptions.RemoveEmptyEntries).Select(s =>
                 int.TryParse(s, out tmp) ? tmp : 0).Where(s => s > 0).ToArray();
-            return result;
         }
     }
 }

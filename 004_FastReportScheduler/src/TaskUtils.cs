@@ -11,9 +11,9 @@ namespace FastReport.Scheduler {
                 TaskCreation.CreateOrUpdate, null, null, TaskLogonType.S4U, null);
         }
 
-        public static void RegisterTask(string taskName, TaskDefinition taskDefintion) {
+        public static void RegisterTask(string taskName, TaskDefinition taskDefinition) {
             TaskService.Instance.RootFolder.RegisterTaskDefinition(Global.TaskNameSpace + @"\" + taskName,
-                taskDefintion);
+                taskDefinition);
         }
 
         /// <summary>
