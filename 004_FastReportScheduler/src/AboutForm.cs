@@ -20,7 +20,7 @@ namespace FastReport.Scheduler
 			Shown += AboutForm_Shown;
 			KeyDown += AboutForm_KeyDown;
 			c_LinkLabel.Click += openLink;
-			c_OkButton.Click += BtnOK_Click;
+			c_OkButton.Click += C_OkButton_Click;
 		}
 
 		#endregion
@@ -68,7 +68,7 @@ namespace FastReport.Scheduler
 			System.Diagnostics.Process.Start(c_LinkLabel.Text);
 		}
 		
-		void BtnOK_Click(object sender, EventArgs e)
+		void C_OkButton_Click(object sender, EventArgs e)
 		{
 			Close();
 		}
